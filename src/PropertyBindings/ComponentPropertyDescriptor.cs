@@ -7,7 +7,7 @@ using Type = System.Type;
 
 namespace PropertyBindings
 {
-    using ModelTypes;
+    using TypeHandles;
     using NamedTypes;
     using Attributes;
     using Casting;
@@ -56,7 +56,7 @@ namespace PropertyBindings
         public override Type PropertyType
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return TypeFromHandle(ModelTypeProvider.GetModelTypeHandle()); }
+            get { return TypeFromHandle(DateTimeTypeHandles.GetDateTimeHandle()); }
         }
 
         /// <summary>
