@@ -20,7 +20,7 @@ namespace Tests
 
             Assert.Equal("Count", r.Name);
             Assert.Equal(typeof(DateTime), r.PropertyType);
-            Assert.Equal(typeof(int), r.ComponentType);
+            Assert.Equal(typeof(PropertyBag), r.ComponentType);
             Assert.False(r.IsReadOnly);
             Assert.False(r.CanResetValue(new PropertyBag()));
             Assert.False(r.ShouldSerializeValue(new PropertyBag()));

@@ -91,7 +91,7 @@ namespace PropertyBindings
         public override Type ComponentType
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return GetMember().GetKeyType(); }
+            get { return typeof(PropertyBag); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
