@@ -19,7 +19,7 @@ namespace Tests
             var r = new ComponentPropertyDescriptor(new NamedType("Count", typeof(int)));
 
             Assert.Equal("Count", r.Name);
-            Assert.Equal(typeof(DateTime), r.PropertyType);
+            Assert.Equal(typeof(int), r.PropertyType);
             Assert.Equal(typeof(PropertyBag), r.ComponentType);
             Assert.False(r.IsReadOnly);
             Assert.False(r.CanResetValue(new PropertyBag()));

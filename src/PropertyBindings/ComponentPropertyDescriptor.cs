@@ -56,7 +56,7 @@ namespace PropertyBindings
         public override Type PropertyType
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return TypeFromHandle(DateTimeTypeHandles.GetDateTimeHandle()); }
+            get { return GetMember().GetKeyType(); }
         }
 
         /// <summary>
