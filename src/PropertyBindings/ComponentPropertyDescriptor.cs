@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using PayloadModels;
-using Attribute = System.Attribute;
-using Type = System.Type;
 
 namespace PropertyBindings
 {
