@@ -149,8 +149,7 @@ namespace PropertyBindings
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Type TypeFromHandle(
-            global::System.RuntimeTypeHandle c)
+        internal static Type TypeFromHandle(RuntimeTypeHandle c)
         {
             return Type.GetTypeFromHandle(c);
         }
