@@ -117,29 +117,25 @@ namespace PropertyBindings
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int AttributeCount()
         {
-            const int c = 0;
-            return c;
+            return 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int ResetFlag()
         {
-            const int c = 0;
-            return c;
+            return 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int ReadOnlyFlag()
         {
-            const int c = 0;
-            return c;
+            return 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int SerializeFlag()
         {
-            const int c = 0;
-            return c;
+            return 0;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
