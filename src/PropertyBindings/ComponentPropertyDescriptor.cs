@@ -29,14 +29,12 @@ namespace PropertyBindings
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         public NamedType GetMember()
         {
             return member;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [SpecialName]
         private void SetMember(NamedType c)
         {
             member = c;
